@@ -1,0 +1,23 @@
+using System.Resources;
+using System.Runtime.CompilerServices;
+
+namespace CodeGenerator.Funct.SqlScript.Manually
+{
+	/// <summary>
+	/// GetName and GetBasicData come as a pair: a name and the matching seed data script.
+	/// </summary>
+	public static class BasicDataMethod
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetName()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetBasicData()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Resources;
+using System.Runtime.CompilerServices;
+
+namespace CodeGenerator.Funct.SqlScript.Manually
+{
+	/// <summary>
+	/// GetName and GetStoredProcedure come as a pair: a name and the matching stored procedure
+	/// script.
+	/// </summary>
+	public static class BasicStoredProcedureMethod
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetName()
+		{
+			return null;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetStoredProcedure()
+		{
+			return null;
+		}
+	}
+}
