@@ -35,11 +35,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return path;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				path = value;
 			}
 		}
 
@@ -48,11 +49,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return name;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				name = value;
 			}
 		}
 
@@ -61,11 +63,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return sqlUrl;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				sqlUrl = value;
 			}
 		}
 
@@ -74,11 +77,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return sqlName;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				sqlName = value;
 			}
 		}
 
@@ -87,11 +91,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return sqlPassword;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				sqlPassword = value;
 			}
 		}
 
@@ -100,11 +105,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return sqlLibrary;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				sqlLibrary = value;
 			}
 		}
 
@@ -113,11 +119,12 @@ namespace CodeGenerator
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return dataFunction;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				dataFunction = value;
 			}
 		}
 

@@ -27,7 +27,11 @@ namespace CodeGenerator.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				if (resourceMan == null)
+				{
+					resourceMan = new ResourceManager("CodeGenerator.Properties.Resources", typeof(Resources).Assembly);
+				}
+				return resourceMan;
 			}
 		}
 
@@ -37,11 +41,12 @@ namespace CodeGenerator.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return resourceCulture;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				resourceCulture = value;
 			}
 		}
 	}

@@ -15,7 +15,17 @@ namespace CodeGenerator.Properties
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return defaultInstance;
+			}
+		}
+
+		[ApplicationScopedSetting]
+		[DefaultSettingValue("http://127.0.0.1:8765/")]
+		public string VerifyUrl
+		{
+			get
+			{
+				return (string)this["VerifyUrl"];
 			}
 		}
 

@@ -1,4 +1,6 @@
+using System;
 using System.Runtime.CompilerServices;
+using System.Text;
 
 namespace CodeGenerator.Supervis
 {
@@ -11,31 +13,33 @@ namespace CodeGenerator.Supervis
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string DecodeBase64(string val)
 		{
-			return null;
+			return Encoding.UTF8.GetString(DecodeBase64ToBytes(val));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string EncodeBase64(string val)
 		{
-			return null;
+			return Convert.ToBase64String(Encoding.UTF8.GetBytes(val));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static byte[] DecodeBase64ToBytes(string val)
 		{
-			return null;
+			return Convert.FromBase64String(val);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string EncodeUrlSafeBase64(byte[] val, bool trim)
 		{
-			return null;
+			string text = Convert.ToBase64String(val).Replace('+', '-').Replace('/', '_');
+			return trim ? text.TrimEnd('=') : text;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static byte[] DecodeUrlSafeBase64ToBytes(string val)
 		{
-			return null;
+			string text = val.Replace('-', '+').Replace('_', '/');
+			return DecodeBase64ToBytes(text.PadRight(text.Length + (4 - text.Length % 4) % 4, '='));
 		}
 
 		/// <summary>
@@ -45,13 +49,13 @@ namespace CodeGenerator.Supervis
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string EncodeUrlSafeBase64(string val, bool trim = true)
 		{
-			return null;
+			return EncodeUrlSafeBase64(Encoding.UTF8.GetBytes(val), trim);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string DecodeUrlSafeBase64(string val)
 		{
-			return null;
+			return Encoding.UTF8.GetString(DecodeUrlSafeBase64ToBytes(val));
 		}
 	}
 }

@@ -1,6 +1,8 @@
+using System.IO;
 using System.Net;
 using System.Net.Security;
 using System.Runtime.CompilerServices;
+using System.Text;
 
 namespace CodeGenerator.Supervis
 {
@@ -15,18 +17,36 @@ namespace CodeGenerator.Supervis
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string HttpGet(string Url)
 		{
-			return null;
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+			request.CookieContainer = cookieContainer;
+			using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
+			{
+				return reader.ReadToEnd();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string HttpPost(string Url, string Data)
 		{
-			return null;
+			byte[] body = Encoding.UTF8.GetBytes(Data);
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+			request.CookieContainer = cookieContainer;
+			request.Method = "POST";
+			request.ContentType = "application/x-www-form-urlencoded";
+			using (Stream stream = request.GetRequestStream())
+			{
+				stream.Write(body, 0, body.Length);
+			}
+			using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
+			{
+				return reader.ReadToEnd();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void SetCertificatePolicy()
 		{
+			ServicePointManager.ServerCertificateValidationCallback = ValidateServerCertificate;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

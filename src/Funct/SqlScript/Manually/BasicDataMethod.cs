@@ -11,13 +11,13 @@ namespace CodeGenerator.Funct.SqlScript.Manually
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetName()
 		{
-			return null;
+			return "BasicData.sql";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetBasicData()
 		{
-			return null;
+			return Properties.Resources.Manager.GetString(GetName(), Properties.Resources.Culture);
 		}
 	}
 }

@@ -12,13 +12,13 @@ namespace CodeGenerator.Funct.SqlScript.Manually
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetName()
 		{
-			return null;
+			return "BasicStoredProcedure.sql";
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetStoredProcedure()
 		{
-			return null;
+			return Properties.Resources.Manager.GetString(GetName(), Properties.Resources.Culture);
 		}
 	}
 }
