@@ -21,6 +21,7 @@ namespace CodeGenerator.Supervis
 			string machineCode = network == null ? "" : network.GetPhysicalAddress().ToString();
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\CodeGenerator");
 			string code = key == null ? "" : key.GetValue("Code", "").ToString();
+			HttpHelp.SetCertificatePolicy();
 			try
 			{
 				string answer = HttpHelp.HttpPost(Settings.Default.VerifyUrl, "machine=" + Base64.EncodeUrlSafeBase64(machineCode) + "&code=" + Base64.EncodeUrlSafeBase64(code));
