@@ -148,6 +148,7 @@ public class JobTests
 		string printed = server.StandardOutput.ReadToEnd();
 		Assert.Contains("CREATE DATABASE", printed);
 		Assert.Contains("\n  Shop\n", printed);
+		Assert.Contains("CREATE TABLE [Log]", printed);
 		Assert.Contains("LOGIN database=Shop\nBATCH\n  CREATE TABLE [Goods] ([Id] int)", printed);
 		Config.SQLurl = "127.0.0.1,14334";
 		Assert.ThrowsAny<SqlException>(() => GenerateSql.Start(true));
