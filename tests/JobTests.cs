@@ -99,8 +99,14 @@ public class JobTests
 	{
 		Process server = Stub("licence-server.py", "8765");
 		bool passed = true;
-		Assert.Single(Answer(DialogResult.OK, () => passed = Verification.Start()));
-		server.Kill();
+		try
+		{
+			Assert.Single(Answer(DialogResult.OK, () => passed = Verification.Start()));
+		}
+		finally
+		{
+			server.Kill();
+		}
 		Assert.False(passed);
 	}
 
@@ -139,12 +145,18 @@ public class JobTests
 		Config.SQLurl = "127.0.0.1,14333";
 		Config.SQLlibrary = "Shop";
 		Process server = Stub("sqlserver.py", "14333");
-		NewSite();
-		GenerateSql.Start(true);
-		var form = new DatabaseDesign();
-		Field<RichTextBox>(form, "richTextBox1").Text = "CREATE TABLE [Goods] ([Id] int)";
-		Assert.Single(Answer(DialogResult.OK, () => Raise(form, "button9_Click", null, "button9")));
-		server.Kill();
+		try
+		{
+			NewSite();
+			GenerateSql.Start(true);
+			var form = new DatabaseDesign();
+			Field<RichTextBox>(form, "richTextBox1").Text = "CREATE TABLE [Goods] ([Id] int)";
+			Assert.Single(Answer(DialogResult.OK, () => Raise(form, "button9_Click", null, "button9")));
+		}
+		finally
+		{
+			server.Kill();
+		}
 		string printed = server.StandardOutput.ReadToEnd();
 		Assert.Contains("CREATE DATABASE", printed);
 		Assert.Contains("\n  Shop\n", printed);
