@@ -13,11 +13,9 @@ namespace Launcher
 		[STAThread]
 		private static void Main()
 		{
-			Mutex mutex;
-			bool createdNew;
 			// The mutex is named after the product, so a second running copy of the tool sees
 			// createdNew as false and shows the message instead of opening another window.
-			mutex = new Mutex(true, Application.ProductName, out createdNew);
+			Mutex mutex = new Mutex(true, Application.ProductName, out bool createdNew);
 			try
 			{
 				// When verification fails, Main returns before any window is created.
@@ -44,9 +42,9 @@ namespace Launcher
 			{
 				// The mutex is disposed on every path, including the early return and after
 				// Application.Run ends.
-				if (((IDisposable) mutex) != null)
+				if (mutex != null)
 				{
-					((IDisposable)mutex).Dispose();
+					mutex.Dispose();
 				}
 			}
 		}
