@@ -12,7 +12,7 @@ namespace CodeGenerator.Funct.SqlScript
 		/// The flag passed to Start selects between two generation modes chosen by the caller.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void Start(bool b)
+		public static void Start(bool createOnServer)
 		{
 			string[,] scripts =
 			{
@@ -21,7 +21,7 @@ namespace CodeGenerator.Funct.SqlScript
 				{ BasicStoredProcedureMethod.GetName(), BasicStoredProcedureMethod.GetStoredProcedure() },
 				{ "DataFunction.sql", Config.DataFunction ?? "" }
 			};
-			if (!b)
+			if (!createOnServer)
 			{
 				string dir = Path.Combine(Config.Path, Config.Name, "Sql");
 				Directory.CreateDirectory(dir);
