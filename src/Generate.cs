@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
-using System.Resources;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using CodeGenerator;
 
 namespace CodeGenerator
 {

@@ -1,4 +1,3 @@
-using System.Resources;
 using System.Runtime.CompilerServices;
 
 namespace CodeGenerator.Funct.SqlScript.Manually
