@@ -77,7 +77,8 @@ namespace CodeGenerator
 			{
 				if (!GenerateFile.BasicFile())
 				{
-					throw new System.IO.IOException("The site files could not be written.");
+					MessageBox.Show("The site files could not be written.", Text);
+					return;
 				}
 				Funct.SqlScript.GenerateSql.Start(radioButton1.Checked);
 				MessageBox.Show("The site was written to " + System.IO.Path.Combine(Config.Path, Config.Name), Text);
