@@ -194,13 +194,24 @@ namespace CodeGenerator.Guide
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void button9_Click(object sender, EventArgs e)
 		{
+			Execute(richTextBox1.Text);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void button10_Click(object sender, EventArgs e)
+		{
+			Execute(richTextBox2.Text);
+		}
+
+		private void Execute(string script)
+		{
 			var builder = new SqlConnectionStringBuilder { DataSource = Config.SQLurl, UserID = Config.SQLname, Password = Config.SQLpassword, InitialCatalog = Config.SQLlibrary };
 			try
 			{
 				using (SqlConnection connection = new SqlConnection(builder.ConnectionString))
 				{
 					connection.Open();
-					new SqlCommand(sender == button10 ? richTextBox2.Text : richTextBox1.Text, connection).ExecuteNonQuery();
+					new SqlCommand(script, connection).ExecuteNonQuery();
 				}
 				MessageBox.Show("The script was run on " + Config.SQLlibrary + ".", Text);
 			}
@@ -208,12 +219,6 @@ namespace CodeGenerator.Guide
 			{
 				MessageBox.Show(ex.Message, Text);
 			}
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void button10_Click(object sender, EventArgs e)
-		{
-			button9_Click(sender, e);
 		}
 
 		/// <summary>
